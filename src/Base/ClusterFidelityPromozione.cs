@@ -16,7 +16,6 @@ namespace TelnoVex.R1Engine.PRM.Entities.Base
         public virtual Promozione Promozione { get; set; }
 
         [Required]
-        [StringLength(8)]
         public int ExtIdClusterFidelity { get; set; }
     }
 }
