@@ -6,7 +6,7 @@ namespace TelnoVex.R1Engine.PRM.Entities.ClusterVisitaPremiata
 {
     /// <summary>
     /// Each row stores one excluded-articles string for its parent promotion. NumeroRiga orders the
-    /// rows, and nothing here enforces that it is unique.
+    /// rows and, with VisitaPremiataID, forms the key, so it is unique within its parent.
     /// </summary>
     [Table("CLUSTER_VISITA_PREMIATA_ARTICOLI_ESCLUSI")]
     public class VisitaPremiataArticoliEsclusi : EntityBase
