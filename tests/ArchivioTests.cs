@@ -34,12 +34,11 @@ namespace TelnoVex.R1Engine.PRM.Entities.Tests
 
         PrmContext Nuovo() => new PrmContext(new DbContextOptionsBuilder<PrmContext>().UseSqlite(connessione).Options);
 
-        int Salva(object entita)
+        void Salva(object entita)
         {
             using var db = Nuovo();
             db.Add(entita);
             db.SaveChanges();
-            return entita is Common.Data.AuditEntityBase a ? a.ID : 0;
         }
 
         [Fact]
