@@ -42,7 +42,7 @@ namespace TelnoVex.R1Engine.PRM.Entities.Tests
         }
 
         [Fact]
-        public void Job1_PromotionWithEveryCluster_RoundTrips()
+        public void PromotionWithEveryCluster_RoundTrips()
         {
             var p = Dati.Promozione("TUTTI");
             p.HasClusters = ClusterPromozioneEnum.Sconto | ClusterPromozioneEnum.Prezzo;
@@ -110,7 +110,7 @@ namespace TelnoVex.R1Engine.PRM.Entities.Tests
         }
 
         [Fact]
-        public void Job3_IssuedVoucher_IsFoundByCodice_AndItsUseRecorded()
+        public void IssuedVoucher_IsFoundByCodice_AndItsUseRecorded()
         {
             var p = Dati.Promozione("BUONI");
             var buono = new Buono { Valore = 5 };
@@ -135,7 +135,7 @@ namespace TelnoVex.R1Engine.PRM.Entities.Tests
         }
 
         [Fact]
-        public void Job4_CouponCode_IsNotAvailableUntilDisponibileIsSet()
+        public void CouponCode_IsNotAvailableUntilDisponibileIsSet()
         {
             Salva(new CodicePromozione { Codice = "C-1", Campagna = "NATALE" });
             using (var db = Nuovo())
@@ -149,7 +149,7 @@ namespace TelnoVex.R1Engine.PRM.Entities.Tests
         }
 
         [Fact]
-        public void Job5_Burn_IsRecordedAndFoundByCodBruciatura()
+        public void Burn_IsRecordedAndFoundByCodBruciatura()
         {
             var p = Dati.Promozione("BRUCIA");
             p.Bruciatura = true;
@@ -164,7 +164,7 @@ namespace TelnoVex.R1Engine.PRM.Entities.Tests
         }
 
         [Fact]
-        public void Job6_RewardedVisitProgress_LoadsBackWithItsPoints()
+        public void RewardedVisitProgress_LoadsBackWithItsPoints()
         {
             var causale = new VisitaPremiataCausale { Descrizione = "Visita" };
             var dettaglio = new VisitaPremiataDettaglio { CodicePromo = "VISITE", ExtCodiceFidelity = "F1", DataPrimaVisita = new DateTime(2026, 12, 2) };
@@ -185,7 +185,7 @@ namespace TelnoVex.R1Engine.PRM.Entities.Tests
         }
 
         [Fact]
-        public void Job7_ReferenceTables_AreSavedAndRead()
+        public void ReferenceTables_AreSavedAndRead()
         {
             Salva(new ContributoOmaggio { ExtCodiceArticoloOmaggio = "OM1", ExtCodiceArticoloContributo = "CT1" });
             Salva(new FlagOption { Tipo = "NOVITA", ArticoliTarget = "A1;A2" });
