@@ -23,7 +23,7 @@ namespace TelnoVex.R1Engine.PRM.Entities.ClusterBuoni
         /// <summary>
         /// Riferimento al buono
         /// </summary>
-        public virtual Buono Sconto { get; set; }
+        public virtual Buono Buono { get; set; }
 
         /// <summary>
         /// Elenco escusioni per il Buono

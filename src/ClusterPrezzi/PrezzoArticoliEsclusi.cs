@@ -15,10 +15,9 @@ namespace TelnoVex.R1Engine.PRM.Entities.ClusterPrezzi
         public short NumeroRiga { get; set; }
 
         /// <summary>
-        /// This navigation is named Sconto but points to Prezzo. PrezzoID is its foreign key only
-        /// by convention.
+        /// Riferimento al prezzo
         /// </summary>
-        public virtual Prezzo Sconto { get; set; }
+        public virtual Prezzo Prezzo { get; set; }
 
         [Required]
         public string ArticoliEsclusi { get; set; }
