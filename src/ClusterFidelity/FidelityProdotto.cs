@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using TelnoVex.R1Engine.Enums.Promozioni;
 
 namespace TelnoVex.R1Engine.PRM.Entities.ClusterFidelity
 {
@@ -38,7 +39,7 @@ namespace TelnoVex.R1Engine.PRM.Entities.ClusterFidelity
 
         public FidelityProdotto()
         {
-            Cluster = TelnoVex.R1Engine.Enums.Promozioni.ClusterPromozioneEnum.FidelityProdotto;
+            Cluster = ClusterPromozioneEnum.FidelityProdotto;
             ArticoliEsclusi = new HashSet<FidelityProdottoArticoliEsclusi>();
         }
 
